@@ -533,8 +533,7 @@ public class GUIManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Dog unlocks cost 1000, 3000, 6000 and 7000 coins. This one needs at least 1000; the later
-	/// ones need strictly more than their price.
+	/// Dog unlocks cost 1000, 3000, 6000 and 7000 coins; each needs at least its price.
 	/// </summary>
 	public void jeep2lock()
 	{
@@ -555,7 +554,7 @@ public class GUIManager : MonoBehaviour
 
 	public void jeep3lock()
 	{
-		if (ScoreManager.Instance.totalscore >3000 ) 
+		if (ScoreManager.Instance.totalscore >=3000 ) 
 		{
 					playlock[1].SetActive(true);
 			lock3.SetActive(false);
@@ -570,7 +569,7 @@ public class GUIManager : MonoBehaviour
 
 	public void jeep4lock()
 	{
-		if (ScoreManager.Instance.totalscore >6000  ) 
+		if (ScoreManager.Instance.totalscore >=6000  ) 
 		{
 		
 				playlock [2].SetActive (true);
@@ -586,7 +585,7 @@ public class GUIManager : MonoBehaviour
 
 	public void jeep5lock()
 	{
-		if (ScoreManager.Instance.totalscore >7000 ) 
+		if (ScoreManager.Instance.totalscore >=7000 ) 
 		{
 				playlock[3].SetActive(true);
 			lock5.SetActive(false);
@@ -633,7 +632,7 @@ public class GUIManager : MonoBehaviour
 
 	public void OnQuit()
 	{
-		
+		GameManager.Instance.mainstate = GameManager.MainStates.QUIT;
 	}
 
 	public void Yes()
@@ -770,10 +769,6 @@ public class GUIManager : MonoBehaviour
 		} else {
 			ScoreManager.Instance.Bestscore.text = ScoreManager.Instance.score.ToString ();
 		}
-		// The saved best score is overwritten with this race's score on every completion, so the
-		// comparison above only affects the text it sets before this line.
-		PlayerPrefs.SetInt ("scorepref", (int)StaticClass.score);
-		ScoreManager.Instance.Bestscore.text = ((int)StaticClass.score).ToString ();
 		PlayerPrefs.SetInt ("totalscore", ScoreManager.Instance.totalscore);
 
 		PlayerPrefs.Save();
@@ -1288,8 +1283,7 @@ public class GUIManager : MonoBehaviour
 			}
 		}
 		// Once the countdown passes zero it is set to 10 so none of the countdown branches above
-		// match again; each new frame in GAME then counts down from 10, which would run the
-		// sequence again after about 10 seconds unless something else changes it.
+		// match again; the count stops there for the rest of the race.
 		if (Starttime < 0f) {
 			animp1.SetBool ("r", true);
 			animp2.SetBool ("r", true);
@@ -1306,7 +1300,9 @@ public class GUIManager : MonoBehaviour
 
 		}
 		if (GameManager.Instance.mainstate == GameManager.MainStates.GAME) {
-			Starttime -= Time.deltaTime;
+			if (Starttime < 10f) {
+				Starttime -= Time.deltaTime;
+			}
 			if (SoundManager.Instance.soundState == 1) {
 				SoundManager.Instance.s1 [1].volume = 0.013f;
 				SoundManager.Instance.s1 [1].priority = 22;
