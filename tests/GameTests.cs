@@ -10,7 +10,7 @@ using Xunit;
 
 // Each test builds the GamePlay scene with the host, as on a new device, and drives the real GUIManager
 // by its public methods and the host's frames.
-public class GameTests : IDisposable
+public class GameTests
 {
 	readonly StringWriter output = new StringWriter ();
 
@@ -23,11 +23,6 @@ public class GameTests : IDisposable
 		GUIManager.islevelselection = false;
 		GUIManager.isadmrevideo = false;
 		Console.SetOut (output);
-	}
-
-	public void Dispose()
-	{
-		Console.SetOut (new StreamWriter (Console.OpenStandardOutput ()) { AutoFlush = true });
 	}
 
 	static void Load()
