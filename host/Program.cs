@@ -122,7 +122,7 @@ public static class Host
 	{
 		Time.deltaTime = FrameTime * Time.timeScale;
 		Time.time += Time.deltaTime;
-		foreach (MonoBehaviour script in scripts.ToList ()) {
+		foreach (MonoBehaviour script in scripts) {
 			if (script.enabled && script.gameObject.activeSelf) {
 				script.SendMessage ("Update");
 			}
