@@ -66,6 +66,7 @@ public class GUIManager : MonoBehaviour
 	public float time;
 	public GameObject isloading;
 	public static bool islevelselection;
+	public static bool isroundselection;
 	public Text youLose ;
 	public int levelss;
 	public bool iscomplete = true;
@@ -355,8 +356,9 @@ public class GUIManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Sets up the menu or level panel from the static islevelselection flag, which survives scene
-	/// reloads, then restores the unlock state and the chosen dog from PlayerPrefs.
+	/// Sets up the menu, level or round panel from the static islevelselection and isroundselection
+	/// flags, which survive scene reloads, then restores the unlock state and the chosen dog from
+	/// PlayerPrefs.
 	/// </summary>
 	void Start()
 	{
@@ -375,6 +377,10 @@ public class GUIManager : MonoBehaviour
 			levelpannel.SetActive (true);
 			GameManager.Instance.mainstate = GameManager.MainStates.LEVELS;
 			jeepmenu.SetActive (false);
+			if (isroundselection) {
+				rounds ();
+				isroundselection = false;
+			}
 		} else {
 			GameManager.Instance.mainstate = GameManager.MainStates.MENU;
 			gameHUDObj.SetActive (false);		
@@ -1088,12 +1094,13 @@ public class GUIManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Reloads the scene and opens the round panel; the UI changes below are made on the scene
-	/// being unloaded.
+	/// Reloads the scene and opens the round panel there through isroundselection; the other UI
+	/// changes below are made on the scene being unloaded.
 	/// </summary>
 	public void nextround()
 	{
 		Time.timeScale = 1;
+		isroundselection = true;
 		Application.LoadLevel ("GamePlay");
 		levelpannel.SetActive (false);
 		suportcam.SetActive (true);

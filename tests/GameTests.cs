@@ -229,11 +229,11 @@ public class GameTests
 	}
 
 	// Finishing a round pays the race score plus 300, keeps the best score and unlocks the next round;
-	// the next level or round opens the level panel of a new scene.
+	// the next level opens the level panel of a new scene, the next round its round panel.
 	[Theory]
-	[InlineData ("NextLevelplay")]
-	[InlineData ("nextround")]
-	public void FinishingPaysKeepsTheBestAndOpensTheLevelPanel(string next)
+	[InlineData ("NextLevelplay", "levelpannel")]
+	[InlineData ("nextround", "roundpannel")]
+	public void FinishingPaysKeepsTheBestAndOpensTheLevelOrRoundPanel(string next, string panel)
 	{
 		Load ();
 		Race ("round1");
@@ -253,7 +253,7 @@ public class GameTests
 		Host.Frame ();
 		Assert.NotSame (old, gui);
 		Assert.Equal (GameManager.MainStates.LEVELS, State);
-		Assert.True (gui.levelpannel.activeSelf && !gui.round2lock.activeSelf);
+		Assert.True (Field (panel).activeSelf && !gui.round2lock.activeSelf);
 
 		Race ("level1");
 		StaticClass.score = 300;
