@@ -1237,11 +1237,11 @@ public class GUIManager : MonoBehaviour
 	/// </summary>
 	void Update()
 	{
-		Lap1.text = string.Empty + Lap.ToString("0");
+		Lap1.text = Lap.ToString("0");
 		// Starttime counts down only while the state is GAME; it starts at 3 and drives the rabbit
 		// camera, the GO text and the release of the runners.
 		if (Starttime > 0f) {
-			starttime.text = string.Empty + Starttime.ToString ("00");
+			starttime.text = Starttime.ToString ("00");
 		}
 		// Below 3 this branch repeats every frame until Starttime is reset to 10, so startsound
 		// and Upaa are called on each of those frames.
@@ -1257,9 +1257,7 @@ public class GUIManager : MonoBehaviour
 		if (Starttime <= 1f) {
 			gamecam2.SetActive (true);
 			rabitcam.SetActive (false);
-			// "GO" has no digit placeholders, so this custom format prints the text GO whatever
-			// the value.
-			starttime.text = string.Empty + Starttime.ToString ("GO");
+			starttime.text = "GO";
 			GameObject.FindGameObjectWithTag ("Player").GetComponent<SWS.Playermove> ().enabled = true;
 			p1p.SetBool ("r", true);
 			p2p.SetBool ("r", true);
@@ -1325,7 +1323,7 @@ public class GUIManager : MonoBehaviour
 			// a five minute race. Reaching zero calls Gameover every frame, but the isgameover
 			// flag limits the ad and pause to the first call.
 			time -= Time.deltaTime;
-			timer.text = string.Empty+ ScoreManager.Instance.GetTimeString ((int)time);
+			timer.text = ScoreManager.Instance.GetTimeString ((int)time);
 			if (time <=0f) {
 				Gameover ();
 			}
